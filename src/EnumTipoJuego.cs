@@ -1,0 +1,8 @@
+namespace cyvilix
+{
+    public enum EnumTipoJuego
+    {
+        GameA,
+        GameB
+    }
+}
