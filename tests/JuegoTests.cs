@@ -87,5 +87,17 @@ namespace cyvilix.Tests
             Assert.True(boton.HaSidoPulsado(new Punto(10, 50)));
             Assert.False(boton.HaSidoPulsado(new Punto(200, 50)));
         }
+
+        [Fact]
+        public void BotonSonidoDelDispositivo()
+        {
+            var actividad = Android.App.Dispositivo.Abrir(carpeta);
+            Assert.Equal("0#0#S", File.ReadAllText(Pts));
+            actividad.OnTouchEvent(new Android.Views.MotionEvent(Android.Views.MotionEventActions.Down, 10, 250));
+            Assert.Equal("0#0#N", File.ReadAllText(Pts));
+            actividad.OnTouchEvent(new Android.Views.MotionEvent(Android.Views.MotionEventActions.Up, 10, 250));
+            actividad.OnTouchEvent(new Android.Views.MotionEvent(Android.Views.MotionEventActions.Down, 200, 250));
+            Assert.Equal("0#0#N", File.ReadAllText(Pts));
+        }
     }
 }
