@@ -96,11 +96,10 @@ namespace cyvilix
                 File.WriteAllText(PathPuntuacion, "0#0#S");
             }
 
-            string valores = File.ReadAllText(PathPuntuacion);
-            string[] s = valores.Split("#");
-            RecordA = int.Parse(s[0]);
-            RecordB = int.Parse(s[1]);
-            _sonido = s[2] == "S" ? true : false;
+            string[] valores = File.ReadAllText(PathPuntuacion).Split("#");
+            RecordA = int.Parse(valores[0]);
+            RecordB = int.Parse(valores[1]);
+            _sonido = valores[2] == "S";
 
             Pulso = 0;
             EsperaTimer = 0;
