@@ -39,9 +39,7 @@ namespace cyvilix
                 switch (TipoJuego)
                 {
                     case EnumTipoJuego.GameA:
-                        if (_puntos <= RecordA)
-                            break;
-                        else
+                        if (_puntos > RecordA)
                         {
                             RecordA = value;
                             // The whole file is rewritten, so the other record and the sound flag
