@@ -20,9 +20,7 @@ namespace cyvilix
         public bool HaSidoPulsado(Punto pulsacion)
         {
             // Strict comparisons, so a tap exactly on an edge does not count as a press.
-            if (pulsacion.X > SupIzq.X && pulsacion.X < InfDer.X && pulsacion.Y > SupIzq.Y && pulsacion.Y < InfDer.Y)
-                return true;
-            return false;
+            return pulsacion.X > SupIzq.X && pulsacion.X < InfDer.X && pulsacion.Y > SupIzq.Y && pulsacion.Y < InfDer.Y;
         }
     }
 }
